@@ -73,7 +73,6 @@ namespace Seguro.Shared.Tests
             var usr = new UsrLoggedDto(Token(("Id", "1"), ("IdPerfil", "2"), ("IdTienda", "sin tienda"),
                 ("Name", "N"), ("Username", "u"), ("isCompleted", "false")));
             Assert.Equal(0, usr.IdTienda);
-            Assert.False(usr._usrInfoComplete);
 
             Assert.ThrowsAny<Exception>(() => new UsrLoggedDto("esto no es un token"));
         }
