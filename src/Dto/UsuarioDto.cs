@@ -84,8 +84,6 @@ namespace Seguro.Shared.Dto
             var idP                         = claims.FirstOrDefault(o => o.Type == "IdPerfil");
             this.IdPerfil                   = System.Convert.ToInt32(idP.Value);
 
-            var area                        = claims.FirstOrDefault(o => o.Type == "IdArea");
-
             var idT                         = claims.FirstOrDefault(o => o.Type == "IdTienda");
             int storeTemp                   = 0;
             // A non-numeric store claim leaves IdTienda at 0 instead of null.
